@@ -22,12 +22,30 @@ namespace OSTtoPSTConverter
 
         private void TadTc7lmIm_SelectedIndexChanged(object sender, EventArgs e)
         {
+            clsMessageHeader header = this.mailViewListView.SelectedObject as clsMessageHeader;
+            if (header == null)
+            {
+                return;
+            }
+
+            MapiMessage message = this.ib0vTvYPai[header.no];
+            this.lblMainMailDate.Text = message.SenderName + " <" + message.SenderEmailAddress + ">";
+            this.lblMainMailCc.Text = message.DeliveryTime.ToString();
+            this.lblMainMailAtt.Text = message.Subject;
+            this.lblMainMailSubject.Text = message.DisplayTo;
+            this.label10.Text = message.DisplayCc;
+            this.ViewMailMessage.DocumentText = string.IsNullOrEmpty(message.BodyHtml) ? "<pre>" + System.Net.WebUtility.HtmlEncode(message.Body) + "</pre>" : message.BodyHtml;
+            this.AttachmentLst.Items.Clear();
+            foreach (MapiAttachment attachment in message.Attachments)
+            {
+                this.AttachmentLst.Items.Add(attachment.LongFileName);
+            }
         }
 
         private void AddRecoveredMailsMnu_Click(object sender, EventArgs e)
         {
             // With no rows in the list view there is nothing to export, so no dialog is opened.
-            if (this.TadTc7lmIm.Items.Count == 0)
+            if (this.mailViewListView.Items.Count == 0)
             {
                 return;
             }
@@ -35,7 +53,7 @@ namespace OSTtoPSTConverter
             List<int> exportItemIndex = new List<int>();
             // These are row positions in the view. The list is still passed on and the dialog
             // still opens when nothing is selected.
-            ListView.SelectedIndexCollection indexs = this.TadTc7lmIm.SelectedIndices;
+            ListView.SelectedIndexCollection indexs = this.mailViewListView.SelectedIndices;
             int i;
             foreach (object index in indexs)
             {
@@ -68,14 +86,14 @@ namespace OSTtoPSTConverter
 
         private void AddattachmentmailsMnu_Click(object sender, EventArgs e)
         {
-            if (this.TadTc7lmIm.Items.Count == 0)
+            if (this.mailViewListView.Items.Count == 0)
             {
                 return;
             }
 
             List<int> exportItemIndex = new List<int>();
             // If no rows are checked, the index list stays empty and the dialog still opens.
-            IList list = this.TadTc7lmIm.CheckedObjects;
+            IList list = this.mailViewListView.CheckedObjects;
             int i;
             // Every checked object must be a clsMessageHeader, or the foreach cast throws
             // InvalidCastException.
@@ -110,7 +128,7 @@ namespace OSTtoPSTConverter
         {
             // The guard checks the view's rows, but the indexes below are built from the message
             // list.
-            if (this.TadTc7lmIm.Items.Count == 0)
+            if (this.mailViewListView.Items.Count == 0)
             {
                 return;
             }
@@ -167,17 +185,17 @@ namespace OSTtoPSTConverter
 
                 // Invoke runs each delegate synchronously on the control's thread. The tree and
                 // list are therefore empty before the background load starts.
-                this.Uc393QM8vy.Invoke(
+                this.FolderTreeView.Invoke(
                     new MethodInvoker(
-                        delegate { this.Uc393QM8vy.Nodes.Clear(); }));
+                        delegate { this.FolderTreeView.Nodes.Clear(); }));
 
-                this.Uc393QM8vy.Invoke(
+                this.FolderTreeView.Invoke(
                     new MethodInvoker(
-                        delegate { this.Uc393QM8vy.Enabled = true; }));
+                        delegate { this.FolderTreeView.Enabled = true; }));
 
-                this.TadTc7lmIm.Invoke(
+                this.mailViewListView.Invoke(
                     new MethodInvoker(
-                        delegate { this.TadTc7lmIm.ClearObjects(); }));
+                        delegate { this.mailViewListView.ClearObjects(); }));
 
                 try
                 {
@@ -197,7 +215,7 @@ namespace OSTtoPSTConverter
                     }
 
                     // This is set at once. The status does not wait for the worker to finish.
-                    this.GuITEUcPQv.Text = "Ready...";
+                    this.lblProgressStatus.Text = "Ready...";
                 }
                 catch (Exception ex)
                 {
@@ -209,14 +227,14 @@ namespace OSTtoPSTConverter
         private void ExportPSTMnu_Click(object sender, EventArgs e)
         {
             // No tree yet means no mailbox file has been opened.
-            if (this.Uc393QM8vy.Nodes.Count == 0)
+            if (this.FolderTreeView.Nodes.Count == 0)
             {
                 return;
             }
 
             // Only the children of the first root node are counted. Zero means nothing to export,
             // and the dialog is not shown.
-            if (this.CheckFolderCount(this.Uc393QM8vy.Nodes[0].Nodes) == 0)
+            if (this.CheckFolderCount(this.FolderTreeView.Nodes[0].Nodes) == 0)
             {
                 MessageBox.Show("No folders selected to export!", "OSTtoPSTConverter");
                 return;
@@ -226,7 +244,7 @@ namespace OSTtoPSTConverter
                                                  {
                                                      Owner = this,
                                                      tempPath = this.owRvSAEcvy,
-                                                     treeView = this.Uc393QM8vy,
+                                                     treeView = this.FolderTreeView,
                                                      SoftwareAs = this.mWvTr3EdQE,
                                                      SourceOSTPath = this.gETT3l8BeM,
                                                      FolderList = this.k07v976xOu,
@@ -254,7 +272,7 @@ namespace OSTtoPSTConverter
                                  lc = this.License,
                                  StartPosition = FormStartPosition.CenterScreen
                              };
-                abForm.FormClosed += delegate(object i, FormClosedEventArgs arg) { abForm = null; };
+                abForm.FormClosed += delegate(object i, FormClosedEventArgs arg) { abForm = null; this.Enabled = true; };
                 abForm.ShowDialog();
             }
 
@@ -344,12 +362,12 @@ namespace OSTtoPSTConverter
         {
             // The same guards as the mailbox-file export apply here, so no dialog is shown without
             // selected folders.
-            if (this.Uc393QM8vy.Nodes.Count == 0)
+            if (this.FolderTreeView.Nodes.Count == 0)
             {
                 return;
             }
 
-            if (this.CheckFolderCount(this.Uc393QM8vy.Nodes[0].Nodes) == 0)
+            if (this.CheckFolderCount(this.FolderTreeView.Nodes[0].Nodes) == 0)
             {
                 MessageBox.Show("No folders selected to export!", "OSTtoPSTConverter");
                 return;
@@ -376,7 +394,7 @@ namespace OSTtoPSTConverter
             }
 
             ExportOptionsFrm.tempPath = this.owRvSAEcvy;
-            ExportOptionsFrm.treeView = this.Uc393QM8vy;
+            ExportOptionsFrm.treeView = this.FolderTreeView;
             ExportOptionsFrm.SourceOSTPath = this.gETT3l8BeM;
             ExportOptionsFrm.FolderList = this.k07v976xOu;
             // One form serves both server targets. This string selects the target.
@@ -394,12 +412,12 @@ namespace OSTtoPSTConverter
         {
             // The same guards as the mailbox-file export apply here, so no dialog is shown without
             // selected folders.
-            if (this.Uc393QM8vy.Nodes.Count == 0)
+            if (this.FolderTreeView.Nodes.Count == 0)
             {
                 return;
             }
 
-            if (this.CheckFolderCount(this.Uc393QM8vy.Nodes[0].Nodes) == 0)
+            if (this.CheckFolderCount(this.FolderTreeView.Nodes[0].Nodes) == 0)
             {
                 MessageBox.Show("No folders selected to export!", "OSTtoPSTConverter");
                 return;
@@ -426,7 +444,7 @@ namespace OSTtoPSTConverter
             }
 
             ExportOptionsFrm.tempPath = this.owRvSAEcvy;
-            ExportOptionsFrm.treeView = this.Uc393QM8vy;
+            ExportOptionsFrm.treeView = this.FolderTreeView;
             ExportOptionsFrm.SourceOSTPath = this.gETT3l8BeM;
             ExportOptionsFrm.FolderList = this.k07v976xOu;
             // The same form as the hosted export, switched to the on-premises target by this
@@ -444,7 +462,7 @@ namespace OSTtoPSTConverter
         private void methodEnableNow()
         {
             // The tree's node images come from this image list, so it is assigned here.
-            this.Uc393QM8vy.ImageList = this.RtS95iOCHx;
+            this.FolderTreeView.ImageList = this.FoldersImageList;
         }
 
         private void methodSoftwareActivation()

@@ -8,6 +8,7 @@ namespace OSTtoPSTConverter
     using System.IO;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using TextSupport;
 
     public partial class Form1 : Form
     {
@@ -192,7 +193,7 @@ namespace OSTtoPSTConverter
             this.mailViewListView.UseSubItemCheckBoxes = true;
             this.mailViewListView.View = System.Windows.Forms.View.Details;
             this.mailViewListView.VirtualMode = true;
-            this.mailViewListView.SelectedIndexChanged += new System.EventHandler(this.OnMailSelectedIndexChanged);
+            this.mailViewListView.SelectedIndexChanged += new System.EventHandler(this.TadTc7lmIm_SelectedIndexChanged);
 
             //
             // CheckBoxColumn
@@ -572,7 +573,7 @@ namespace OSTtoPSTConverter
             this.OpenOSTStoolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.OpenOSTStoolStripButton.Name = "toolOpenOST";
             this.OpenOSTStoolStripButton.Size = new System.Drawing.Size(104, 71);
-            this.OpenOSTStoolStripButton.Click += new System.EventHandler(this.OnBrowseOSTFileClick);
+            this.OpenOSTStoolStripButton.Click += new System.EventHandler(this.newPSTToolStripMenuItem_Click);
 
             //
             // toolStripSeparator2
@@ -608,7 +609,7 @@ namespace OSTtoPSTConverter
             this.RapidConvertToolStripButton.Size = new System.Drawing.Size(123, 71);
             this.RapidConvertToolStripButton.Text = "Snap Convert";
             this.RapidConvertToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.RapidConvertToolStripButton.Click += new System.EventHandler(this.OnRapidConvertClick);
+            this.RapidConvertToolStripButton.Click += new System.EventHandler(this.BatchconvertToolStripMenuItem_Click);
 
             //
             // toolStripSeparator1
@@ -661,7 +662,7 @@ namespace OSTtoPSTConverter
             this.DashSettingsToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.DashSettingsToolStripButton.Name = "tooSettings";
             this.DashSettingsToolStripButton.Size = new System.Drawing.Size(104, 74);
-            this.DashSettingsToolStripButton.Click += new System.EventHandler(this.OnDashSettingsClick);
+            this.DashSettingsToolStripButton.Click += new System.EventHandler(this.activationToolStripMenuItem_Click);
 
             //
             // toolStripSeparator14
@@ -678,7 +679,7 @@ namespace OSTtoPSTConverter
             this.ExitApplicationtoolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ExitApplicationtoolStripButton.Name = "tooExitApp";
             this.ExitApplicationtoolStripButton.Size = new System.Drawing.Size(104, 74);
-            this.ExitApplicationtoolStripButton.Click += new System.EventHandler(this.OnExitAppClick);
+            this.ExitApplicationtoolStripButton.Click += new System.EventHandler(this.OPenCloseMnu_Click);
 
             //
             // MenuStripMainConverter
@@ -710,7 +711,7 @@ namespace OSTtoPSTConverter
             this.SaveAsPSTtoolStripMenuItem.Name = "saveAsPSTToolStripMenuItem";
             this.SaveAsPSTtoolStripMenuItem.Size = new System.Drawing.Size(107, 22);
             this.SaveAsPSTtoolStripMenuItem.Text = "&Save As";
-            this.SaveAsPSTtoolStripMenuItem.Click += new System.EventHandler(this.OnSavePSTClick);
+            this.SaveAsPSTtoolStripMenuItem.Click += new System.EventHandler(this.ExportPSTMnu_Click);
 
             //
             // ClosePSToolStripMenuItem
@@ -728,7 +729,7 @@ namespace OSTtoPSTConverter
             this.ExitAppToolStripMenuItem.Name = StringTable.h2PXSEKApi(22410);
             this.ExitAppToolStripMenuItem.Size = new System.Drawing.Size(107, 22);
             this.ExitAppToolStripMenuItem.Text = StringTable.h2PXSEKApi(22456);
-            this.ExitAppToolStripMenuItem.Click += new System.EventHandler(this.OnExitMenuClick);
+            this.ExitAppToolStripMenuItem.Click += new System.EventHandler(this.ExitToolStripMenuItem_Click);
 
             //
             // HelpToolStripMenuItem
@@ -757,7 +758,7 @@ namespace OSTtoPSTConverter
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
             this.helpToolStripMenuItem.Text = "&Help";
-            this.helpToolStripMenuItem.Click += new System.EventHandler(this.OnHelPClick);
+            this.helpToolStripMenuItem.Click += new System.EventHandler(this.HelpToolStripMenuItem_Click);
 
             //
             // onlineHelpAndTutorialToolStripMenuItem
@@ -766,7 +767,7 @@ namespace OSTtoPSTConverter
             this.onlineHelpAndTutorialToolStripMenuItem.Name = "onlineHelpAndTutorialToolStripMenuItem";
             this.onlineHelpAndTutorialToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
             this.onlineHelpAndTutorialToolStripMenuItem.Text = "Online Help && Tutorial";
-            this.onlineHelpAndTutorialToolStripMenuItem.Click += new System.EventHandler(this.OnOnlineTutorialClick);
+            this.onlineHelpAndTutorialToolStripMenuItem.Click += new System.EventHandler(this.osttopstconvertertutorialToolStripMenuItem_Click);
 
             //
             // lblMailView
@@ -814,7 +815,7 @@ namespace OSTtoPSTConverter
             this.OpenOstToolStripButton1.Name = "toolOpenOST1";
             this.OpenOstToolStripButton1.Size = new System.Drawing.Size(224, 71);
             this.OpenOstToolStripButton1.Text = "Open Another File";
-            this.OpenOstToolStripButton1.Click += new System.EventHandler(this.OnOpenMorePstFileClick);
+            this.OpenOstToolStripButton1.Click += new System.EventHandler(this.existingPSTToolStripMenuItem_Click);
 
             //
             // toolStripSeparator4

@@ -112,8 +112,29 @@ namespace OSTtoPSTConverter
             this.owRvSAEcvy = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             if (this.mWvTr3EdQE == "TRIAL")
             {
-                new EvaluationsDlg { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(this);
-                this.methodCheckActivation();
+                // Shown once the window is up. The dialog's Exit (Application.Exit) would close this
+                // window inside the dialog's own message loop, which leaves Mono's main loop running: this
+                // window puts its closing off until the dialog has closed.
+                this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        EvaluationsDlg evaluation = new EvaluationsDlg { StartPosition = FormStartPosition.CenterScreen };
+                        bool exit = false;
+                        FormClosingEventHandler putOff = delegate(object o, FormClosingEventArgs args)
+                            {
+                                exit = args.Cancel = args.CloseReason == CloseReason.ApplicationExitCall;
+                                evaluation.Close();
+                            };
+                        this.FormClosing += putOff;
+                        evaluation.ShowDialog(this);
+                        this.FormClosing -= putOff;
+                        if (exit)
+                        {
+                            this.Close();
+                            return;
+                        }
+
+                        this.methodCheckActivation();
+                    }));
             }
         }
 

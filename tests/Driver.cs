@@ -12,10 +12,13 @@ namespace OSTtoPSTConverter.Tests
     /// <summary>Plays the person at the program's modal windows, and reaches Form1's parts by their names.</summary>
     public static class Driver
     {
+        /// <summary>The messages of the Run going on.</summary>
+        public static List<string> Messages;
+
         /// <summary>Runs start; each modal window that opens meanwhile goes to the next step, each message box is closed. Returns the message texts.</summary>
         public static List<string> Run(Action start, params Action<Form>[] steps)
         {
-            List<string> messages = new List<string>();
+            List<string> messages = Messages = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
             int next = 0, ticks = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
@@ -138,6 +141,13 @@ namespace OSTtoPSTConverter.Tests
             Form1 form = new Form1();
             Driver.Run(() => { form.Show(); Application.DoEvents(); }, Click("Continue Evaluation"));
             return form;
+        }
+
+        /// <summary>Opens a mailbox file with a toolbar button and its file dialog, and waits for the background load.</summary>
+        public static List<string> Open(Form1 form, string path, string button = "OpenOSTStoolStripButton")
+        {
+            TreeView tree = (TreeView)Get(form, "FolderTreeView");
+            return Run(() => { Item(form, button).PerformClick(); Pump(() => tree.Nodes.Count > 0 || Messages.Count > 0); }, Pick(path));
         }
 
         /// <summary>Points xdg-open, which Process.Start hands addresses and files to, at a script that writes them down; returns its file.</summary>

@@ -150,6 +150,21 @@ namespace OSTtoPSTConverter.Tests
             return Run(() => { Item(form, button).PerformClick(); Pump(() => tree.Nodes.Count > 0 || Messages.Count > 0); }, Pick(path));
         }
 
+        /// <summary>The subjects in a folder of a mailbox file ("Inbox/Sub"), as the stand-in reads them.</summary>
+        public static string Subjects(string path, string folder)
+        {
+            using (var pst = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(path))
+            {
+                var found = folder.Split('/').Aggregate(pst.RootFolder, (f, name) => f.GetSubFolder(name));
+                return string.Join(" ", found.EnumerateMapiMessages().Select(m => m.Subject));
+            }
+        }
+
+        public static string NewFolder()
+        {
+            return Path.GetDirectoryName(Mailbox("x"));
+        }
+
         /// <summary>Points xdg-open, which Process.Start hands addresses and files to, at a script that writes them down; returns its file.</summary>
         public static string Opened()
         {

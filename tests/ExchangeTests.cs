@@ -7,26 +7,14 @@ namespace OSTtoPSTConverter.Tests
     using NUnit.Framework;
 
     [TestFixture]
-    [Apartment(System.Threading.ApartmentState.STA)]
-    public class ExchangeTests
+    public class ExchangeTests : MailboxFixture
     {
         private const string Trial = "This facility is not available in evaluation version";
         private readonly string user = Guid.NewGuid().ToString("N") + "@example.com";
-        private Form1 form;
-        private TreeView tree;
-
-        [SetUp]
-        public void StartAndOpen()
-        {
-            this.form = Driver.Start();
-            this.tree = (TreeView)Driver.Get(this.form, "FolderTreeView");
-            Driver.Open(this.form, Driver.Mailbox("Box.ost"));
-        }
 
         [TearDown]
-        public void Close()
+        public void DeleteMailboxes()
         {
-            this.form.Dispose();
             foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Path.GetDirectoryName(this.Mailbox(""))), this.user + ".pst", SearchOption.AllDirectories))
             {
                 File.Delete(file);

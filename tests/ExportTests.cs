@@ -7,39 +7,20 @@ namespace OSTtoPSTConverter.Tests
     using Paravit;
 
     [TestFixture]
-    [Apartment(System.Threading.ApartmentState.STA)]
-    public class ExportTests
+    public class ExportTests : MailboxFixture
     {
-        private Form1 form;
-        private TreeView tree;
-        private string source;
         private string output;
 
         [SetUp]
-        public void StartAndOpen()
+        public void MakeOutputFolder()
         {
-            this.form = Driver.Start();
-            this.tree = (TreeView)Driver.Get(this.form, "FolderTreeView");
-            this.source = Driver.Mailbox("Box.ost", 30);
             this.output = Driver.NewFolder();
-            Driver.Open(this.form, this.source);
-        }
-
-        [TearDown]
-        public void Close()
-        {
-            this.form.Dispose();
-        }
-
-        private TreeNode Folder(int index)
-        {
-            return this.tree.Nodes[0].Nodes[index];
         }
 
         private ObjectListView ShowInbox()
         {
             this.tree.SelectedNode = this.Folder(0);
-            return (ObjectListView)Driver.Get(this.form, "mailViewListView");
+            return this.list;
         }
 
         [Test]
@@ -52,8 +33,8 @@ namespace OSTtoPSTConverter.Tests
                 defaults = new[] { Driver.Find<TextBox>(d, "folderTextBox").Text, Driver.Find<TextBox>(d, "fileTextBox").Text };
                 Driver.Fill("Export", "folderTextBox", this.output)(d);
             });
-            string written = Path.Combine(this.output, "box.pst");
-            CollectionAssert.AreEqual(new[] { Driver.Get(this.form, "owRvSAEcvy"), "box.pst" }, defaults);
+            string written = Path.Combine(this.output, "my.mail.pst");
+            CollectionAssert.AreEqual(new[] { Driver.Get(this.form, "owRvSAEcvy"), "my.mail.pst" }, defaults);
             CollectionAssert.AreEqual(new[] { "26 messages exported to " + written }, messages);
             Driver.Open(this.form, written, "OpenMailStoolStripButton");
             CollectionAssert.AreEqual(new[] { "Inbox", "Sent" }, this.tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -128,7 +109,7 @@ namespace OSTtoPSTConverter.Tests
                 d => { Driver.Click("Add...")(d); Driver.Fill("Convert", "folderTextBox", this.output)(d); },
                 Driver.Pick("\"" + this.source + "\" \"" + other + "\""));
             CollectionAssert.AreEqual(new[] { "This facility is not available in evaluation version", "2 files converted, 35 messages, into " + this.output }, messages);
-            Assert.AreEqual("four", Driver.Subjects(Path.Combine(this.output, "Box.pst"), "Inbox/Sub"));
+            Assert.AreEqual("four", Driver.Subjects(Path.Combine(this.output, "My.Mail.pst"), "Inbox/Sub"));
             Assert.AreEqual("sent0 sent1", Driver.Subjects(Path.Combine(this.output, "Other.pst"), "Sent"));
         }
 

@@ -5,34 +5,13 @@ namespace OSTtoPSTConverter.Tests
     using System.Linq;
     using System.Windows.Forms;
     using NUnit.Framework;
-    using Paravit;
 
     [TestFixture]
-    [Apartment(System.Threading.ApartmentState.STA)]
-    public class MailboxTests
+    public class MailboxTests : MailboxFixture
     {
-        private Form1 form;
-        private TreeView tree;
-        private ObjectListView list;
-
-        [SetUp]
-        public void StartAndOpen()
-        {
-            this.form = Driver.Start();
-            this.tree = (TreeView)Driver.Get(this.form, "FolderTreeView");
-            this.list = (ObjectListView)Driver.Get(this.form, "mailViewListView");
-            CollectionAssert.IsEmpty(Driver.Open(this.form, Driver.Mailbox("My.Mail.OST")));
-        }
-
-        [TearDown]
-        public void Close()
-        {
-            this.form.Dispose();
-        }
-
         private TreeNode Inbox
         {
-            get { return this.tree.Nodes[0].Nodes[0]; }
+            get { return this.Folder(0); }
         }
 
         [Test]

@@ -162,14 +162,13 @@ namespace OSTtoPSTConverter.Tests
 
         public static string NewFolder()
         {
-            return Path.GetDirectoryName(Mailbox("x"));
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         }
 
         /// <summary>Points xdg-open, which Process.Start hands addresses and files to, at a script that writes them down; returns its file.</summary>
         public static string Opened()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = NewFolder();
             File.WriteAllText(Path.Combine(dir, "open"), "#!/bin/sh\necho \"$1\" >> " + dir + "/opened\n");
             System.Diagnostics.Process.Start("chmod", "+x " + dir + "/open").WaitForExit();
             Environment.SetEnvironmentVariable("BROWSER", dir + "/open");
@@ -203,8 +202,7 @@ namespace OSTtoPSTConverter.Tests
         /// <summary>A mailbox file in the stand-in's format: Inbox (3 messages, one with an attachment), Inbox/Sub (1), Sent (count).</summary>
         public static string Mailbox(string name, int sent = 2)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            string path = Path.Combine(NewFolder(), name);
             Func<string, string, string> message = (subject, inner) => "<message senderName='Ann' senderEmail='ann@example.com' to='Bob' cc='Cy' subject='" + subject + "' date='2026-01-02T10:00:00'><body>Hi</body>" + inner + "</message>";
             File.WriteAllText(path, "<store><folder name='Inbox' class='IPF.Note'>" + message("one", "") + message("two", "<attachment name='note.txt'>aGVsbG8=</attachment>") + message("three", "")
                 + "<folder name='Sub' class='IPF.Note'>" + message("four", "") + "</folder></folder><folder name='Sent' class='IPF.Note'>"

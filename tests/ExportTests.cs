@@ -4,7 +4,6 @@ namespace OSTtoPSTConverter.Tests
     using System.Linq;
     using System.Windows.Forms;
     using NUnit.Framework;
-    using Paravit;
 
     [TestFixture]
     public class ExportTests : MailboxFixture
@@ -17,10 +16,9 @@ namespace OSTtoPSTConverter.Tests
             this.output = Driver.NewFolder();
         }
 
-        private ObjectListView ShowInbox()
+        private void ShowInbox()
         {
             this.tree.SelectedNode = this.Folder(0);
-            return this.list;
         }
 
         [Test]
@@ -38,12 +36,12 @@ namespace OSTtoPSTConverter.Tests
             CollectionAssert.AreEqual(new[] { "26 messages exported to " + written }, messages);
             Driver.Open(this.form, written, "OpenMailStoolStripButton");
             CollectionAssert.AreEqual(new[] { "Inbox", "Sent" }, this.tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-            ObjectListView list = this.ShowInbox();
-            Assert.AreEqual(0, list.Items.Count);
+            this.ShowInbox();
+            Assert.AreEqual(0, this.list.Items.Count);
             this.tree.SelectedNode = this.Folder(0).Nodes[0];
-            Assert.AreEqual("four", list.Items[0].SubItems[4].Text);
+            Assert.AreEqual("four", this.list.Items[0].SubItems[4].Text);
             this.tree.SelectedNode = this.Folder(1);
-            Assert.AreEqual(25, list.Items.Count);
+            Assert.AreEqual(25, this.list.Items.Count);
         }
 
         [Test]
@@ -76,9 +74,9 @@ namespace OSTtoPSTConverter.Tests
         [Test]
         public void ExportSelectedCheckedAndAllItemsWriteThoseMessagesIntoOneFolder()
         {
-            ObjectListView list = this.ShowInbox();
-            list.Items[0].Selected = list.Items[2].Selected = true;
-            list.Items[1].Checked = true;
+            this.ShowInbox();
+            this.list.Items[0].Selected = this.list.Items[2].Selected = true;
+            this.list.Items[1].Checked = true;
             ContextMenuStrip menu = (ContextMenuStrip)Driver.Get(this.form, "MailContextStrip");
             foreach (string[] export in new[] { new[] { "Export Selected Items", "one three" }, new[] { "Export Checked Items", "two" }, new[] { "Export All Items", "one two three" } })
             {

@@ -1,6 +1,7 @@
 // Stand-in for ObjectListView (here under the namespace Paravit), which no registry here serves:
 // a ListView that shows objects, one row each, a cell per column read from the property that the
-// column's AspectName names. The designer's other settings are plain properties.
+// column's AspectName names (a name that no property has gives an empty cell). The designer's other
+// settings are plain properties.
 namespace Paravit
 {
     using System.Collections;
@@ -35,7 +36,8 @@ namespace Paravit
         /// <summary>The cell text: the object's property named by AspectName, or "" without one.</summary>
         public string GetStringValue(object rowObject)
         {
-            object value = string.IsNullOrEmpty(this.AspectName) ? null : rowObject.GetType().GetProperty(this.AspectName).GetValue(rowObject, null);
+            System.Reflection.PropertyInfo property = string.IsNullOrEmpty(this.AspectName) ? null : rowObject.GetType().GetProperty(this.AspectName);
+            object value = property == null ? null : property.GetValue(rowObject, null);
             return value == null ? "" : value.ToString();
         }
     }

@@ -9,7 +9,7 @@ namespace OSTtoPSTConverter.Tests
     using System.Windows.Forms;
     using RuntimeInitializer;
 
-    /// <summary>Plays the person at the program's modal windows, and reaches Form1's parts by their names.</summary>
+    /// <summary>Plays the person at the program's modal windows, and reaches the windows' parts by their fields.</summary>
     public static class Driver
     {
         /// <summary>The messages of the Run going on.</summary>
@@ -76,9 +76,10 @@ namespace OSTtoPSTConverter.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
-        public static T Find<T>(Form form, string name) where T : Control
+        /// <summary>A dialog's control, by its field.</summary>
+        public static T Find<T>(Form form, string field) where T : Control
         {
-            return All(form).OfType<T>().First(c => c.Name == name || c.Text == name);
+            return (T)Get(form, field);
         }
 
         public static Action<Form> Click(string button)
@@ -96,7 +97,7 @@ namespace OSTtoPSTConverter.Tests
             };
         }
 
-        /// <summary>Fills the named text boxes, then presses the button.</summary>
+        /// <summary>Fills the text boxes named by their fields, then presses the button.</summary>
         public static Action<Form> Fill(string button, params string[] namesAndTexts)
         {
             return form =>
@@ -139,7 +140,7 @@ namespace OSTtoPSTConverter.Tests
         {
             AppInitializer.ibNi561zeMFBu();
             Form1 form = new Form1();
-            Driver.Run(() => { form.Show(); Application.DoEvents(); }, Click("Continue Evaluation"));
+            Driver.Run(() => { form.Show(); Application.DoEvents(); }, Click("continueButton"));
             return form;
         }
 

@@ -40,7 +40,7 @@ namespace OSTtoPSTConverter.Tests
             var messages = this.Export("Export to Office 365", d =>
             {
                 server = Driver.Find<TextBox>(d, "serverTextBox");
-                Driver.Fill("Export", "userTextBox", this.user, "passwordTextBox", "secret")(d);
+                Driver.Fill("exportButton", "userTextBox", this.user, "passwordTextBox", "secret")(d);
             });
             Assert.IsTrue(server.ReadOnly);
             CollectionAssert.AreEqual(new[] { Trial, "4 messages exported to " + this.user + " at https://outlook.office365.com/EWS/Exchange.asmx" }, messages);
@@ -56,12 +56,12 @@ namespace OSTtoPSTConverter.Tests
         {
             this.tree.Nodes[0].Nodes[0].Nodes[0].Checked = true;
             string address = "https://mail.example.test/EWS/Exchange.asmx", mailbox = this.Mailbox("https___mail.example.test_EWS_Exchange.asmx");
-            var messages = this.Export("Export to Live Exchange", d => { Driver.Fill("Export", "userTextBox", this.user, "passwordTextBox", "secret")(d); d.Close(); });
+            var messages = this.Export("Export to Live Exchange", d => { Driver.Fill("exportButton", "userTextBox", this.user, "passwordTextBox", "secret")(d); d.Close(); });
             CollectionAssert.AreEqual(new[] { Trial, "Please fill in the user name, password and server address." }, messages);
             Assert.IsFalse(File.Exists(mailbox));
             for (int i = 0; i < 2; i++)
             {
-                this.Export("Export to Live Exchange", Driver.Fill("Export", "userTextBox", this.user, "passwordTextBox", "secret", "serverTextBox", address));
+                this.Export("Export to Live Exchange", Driver.Fill("exportButton", "userTextBox", this.user, "passwordTextBox", "secret", "serverTextBox", address));
             }
 
             Assert.AreEqual("", Driver.Subjects(mailbox, "Inbox"));

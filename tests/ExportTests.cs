@@ -29,7 +29,7 @@ namespace OSTtoPSTConverter.Tests
             var messages = Driver.Run(Driver.Item(this.form, "SaveAsPSTtoolStripMenuItem").PerformClick, d =>
             {
                 defaults = new[] { Driver.Find<TextBox>(d, "folderTextBox").Text, Driver.Find<TextBox>(d, "fileTextBox").Text };
-                Driver.Fill("Export", "folderTextBox", this.output)(d);
+                Driver.Fill("exportButton", "folderTextBox", this.output)(d);
             });
             string written = Path.Combine(this.output, "my.mail.pst");
             CollectionAssert.AreEqual(new[] { Driver.Get(this.form, "owRvSAEcvy"), "my.mail.pst" }, defaults);
@@ -39,7 +39,8 @@ namespace OSTtoPSTConverter.Tests
             this.ShowInbox();
             Assert.AreEqual(0, this.list.Items.Count);
             this.tree.SelectedNode = this.Folder(0).Nodes[0];
-            Assert.AreEqual("four", this.list.Items[0].SubItems[4].Text);
+            this.list.Items[0].Selected = true;
+            Assert.AreEqual("four", ((Label)Driver.Get(this.form, "lblMainMailAtt")).Text);
             this.tree.SelectedNode = this.Folder(1);
             Assert.AreEqual(25, this.list.Items.Count);
         }
@@ -53,7 +54,7 @@ namespace OSTtoPSTConverter.Tests
                 Driver.Run(Driver.Item(this.form, "SaveAsPSTtoolStripMenuItem").PerformClick, d =>
                 {
                     ((ExportOptions)d).SoftwareAs = mode;
-                    Driver.Fill("Export", "folderTextBox", this.output, "fileTextBox", mode + ".pst")(d);
+                    Driver.Fill("exportButton", "folderTextBox", this.output, "fileTextBox", mode + ".pst")(d);
                 });
             }
 
@@ -67,7 +68,7 @@ namespace OSTtoPSTConverter.Tests
         {
             var messages = Driver.Run(Driver.Item(this.form, "SaveAsPSTtoolStripMenuItem").PerformClick);
             this.Folder(1).Checked = true;
-            messages.AddRange(Driver.Run(Driver.Item(this.form, "SaveAsPSTtoolStripMenuItem").PerformClick, d => { Driver.Fill("Export", "folderTextBox", " ")(d); d.Close(); }));
+            messages.AddRange(Driver.Run(Driver.Item(this.form, "SaveAsPSTtoolStripMenuItem").PerformClick, d => { Driver.Fill("exportButton", "folderTextBox", " ")(d); d.Close(); }));
             CollectionAssert.AreEqual(new[] { "No folders selected to export!", "Please choose the destination folder and file name." }, messages);
         }
 
@@ -81,7 +82,7 @@ namespace OSTtoPSTConverter.Tests
             foreach (string[] export in new[] { new[] { "Export Selected Items", "one three" }, new[] { "Export Checked Items", "two" }, new[] { "Export All Items", "one two three" } })
             {
                 string path = Path.Combine(this.output, export[0] + ".pst");
-                var messages = Driver.Run(menu.Items.Cast<ToolStripItem>().First(i => i.Text == export[0]).PerformClick, Driver.Fill("Export", "pathTextBox", path));
+                var messages = Driver.Run(menu.Items.Cast<ToolStripItem>().First(i => i.Text == export[0]).PerformClick, Driver.Fill("exportButton", "pathTextBox", path));
                 CollectionAssert.AreEqual(new[] { export[1].Split(' ').Length + " messages exported to " + path }, messages);
                 Assert.AreEqual(export[1], Driver.Subjects(path, "Inbox"));
             }
@@ -93,7 +94,7 @@ namespace OSTtoPSTConverter.Tests
             this.ShowInbox();
             string path = Path.Combine(this.output, "none.pst");
             ToolStripItem item = ((ContextMenuStrip)Driver.Get(this.form, "MailContextStrip")).Items.Cast<ToolStripItem>().First(i => i.Text == "Export Checked Items");
-            var messages = Driver.Run(item.PerformClick, d => { Driver.Fill("Export", "pathTextBox", path)(d); d.Close(); });
+            var messages = Driver.Run(item.PerformClick, d => { Driver.Fill("exportButton", "pathTextBox", path)(d); d.Close(); });
             CollectionAssert.AreEqual(new[] { "No items to export." }, messages);
             Assert.IsFalse(File.Exists(path));
         }
@@ -104,7 +105,7 @@ namespace OSTtoPSTConverter.Tests
             string other = Driver.Mailbox("Other.ost");
             var messages = Driver.Run(
                 Driver.Item(this.form, "RapidConvertToolStripButton").PerformClick,
-                d => { Driver.Click("Add...")(d); Driver.Fill("Convert", "folderTextBox", this.output)(d); },
+                d => { Driver.Click("addButton")(d); Driver.Fill("convertButton", "folderTextBox", this.output)(d); },
                 Driver.Pick("\"" + this.source + "\" \"" + other + "\""));
             CollectionAssert.AreEqual(new[] { "This facility is not available in evaluation version", "2 files converted, 35 messages, into " + this.output }, messages);
             Assert.AreEqual("four", Driver.Subjects(Path.Combine(this.output, "My.Mail.pst"), "Inbox/Sub"));
@@ -114,7 +115,7 @@ namespace OSTtoPSTConverter.Tests
         [Test]
         public void SnapConvertWithNoFilesGivesAMessage()
         {
-            var messages = Driver.Run(Driver.Item(this.form, "RapidConvertToolStripButton").PerformClick, d => { Driver.Click("Convert")(d); d.Close(); });
+            var messages = Driver.Run(Driver.Item(this.form, "RapidConvertToolStripButton").PerformClick, d => { Driver.Click("convertButton")(d); d.Close(); });
             Assert.AreEqual("Please add the OST files and choose the destination folder.", messages[1]);
         }
 

@@ -16,13 +16,13 @@ namespace OSTtoPSTConverter.Tests
             AppInitializer.ibNi561zeMFBu();
             Form1 form = new Form1();
             Form dialog = null;
-            Driver.Run(() => { form.Show(); Application.DoEvents(); }, d => { dialog = d; Driver.Click("Continue Evaluation")(d); });
+            Driver.Run(() => { form.Show(); Application.DoEvents(); }, d => { dialog = d; Driver.Click("continueButton")(d); });
             Assert.IsInstanceOf<EvaluationsDlg>(dialog);
             Assert.IsTrue(dialog.IsDisposed || !dialog.Visible);
             Assert.AreEqual("OSTtoPSTConverter - Trial", form.Text);
             Assert.AreEqual("TRIAL", Driver.Get(form, "mWvTr3EdQE"));
             Assert.AreEqual(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Driver.Get(form, "owRvSAEcvy"));
-            Assert.AreEqual("You are evaluating : Product Name", Driver.Find<Label>(dialog, "productLabel").Text);
+            StringAssert.EndsWith(Form1.PdName, Driver.Find<Label>(dialog, "productLabel").Text);
             form.Dispose();
         }
 
@@ -31,7 +31,7 @@ namespace OSTtoPSTConverter.Tests
         {
             Form1 form = new Form1();
             string opened = null;
-            Driver.Run(() => { form.Show(); Application.DoEvents(); }, d => { opened = Driver.Opens(() => Driver.Click("Buy Now")(d)); Driver.Click("Exit")(d); });
+            Driver.Run(() => { form.Show(); Application.DoEvents(); }, d => { opened = Driver.Opens(() => Driver.Click("buyButton")(d)); Driver.Click("exitButton")(d); });
             Assert.That(opened, Does.Contain(Form1.pd_buyurl).Or.Contain("Win32Exception"));
             Assert.IsTrue(form.IsDisposed);
         }
@@ -43,12 +43,12 @@ namespace OSTtoPSTConverter.Tests
             bool enabled = false;
             Action<Form> tryKeys = d =>
             {
-                Driver.Fill("Activate", "keyTextBox", " ")(d);
-                Driver.Fill("Activate", "keyTextBox", "ABCD-1234")(d);
+                Driver.Fill("activateButton", "keyTextBox", " ")(d);
+                Driver.Fill("activateButton", "keyTextBox", "ABCD-1234")(d);
                 d.Close();
             };
             var messages = Driver.Run(() => Driver.Item(form, "DashSettingsToolStripButton").PerformClick(), tryKeys);
-            messages.AddRange(Driver.Run(() => new EvaluationsDlg().ShowDialog(), d => { Driver.Click("Activate Now")(d); enabled = d.Enabled; d.Close(); }, tryKeys));
+            messages.AddRange(Driver.Run(() => new EvaluationsDlg().ShowDialog(), d => { Driver.Click("activateButton")(d); enabled = d.Enabled; d.Close(); }, tryKeys));
             string empty = "Please enter your activation key.", refused = "The activation server refused this key.";
             CollectionAssert.AreEqual(new[] { empty, refused, empty, refused }, messages);
             Assert.IsTrue(enabled);

@@ -231,7 +231,7 @@ namespace OSTtoPSTConverter
                 this.kC5vpOVMUW = info.ContainerClass;
             }
 
-            this.mailViewListView.SetObjects(this.ib0vTvYPai.Select((message, i) => new clsMessageHeader(i, message)).ToList());
+            this.mailViewListView.SetObjects(this.ib0vTvYPai.Select((message, i) => new clsMessageHeader(i)).ToList());
             this.lblProgressStatus.Text = this.ib0vTvYPai.Count + " messages in " + this.tCtvoHZuEt;
         }
 

@@ -88,6 +88,11 @@ namespace Paravit
             get { return this.CheckedItems.Cast<ListViewItem>().Select(i => i.Tag).ToList(); }
         }
 
+        public IList SelectedObjects
+        {
+            get { return this.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag).ToList(); }
+        }
+
         public object SelectedObject
         {
             get { return this.SelectedItems.Count == 0 ? null : this.SelectedItems[0].Tag; }

@@ -1,5 +1,6 @@
 namespace OSTtoPSTConverter.Tests
 {
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
@@ -76,10 +77,11 @@ namespace OSTtoPSTConverter.Tests
         public void ExportSelectedCheckedAndAllItemsWriteThoseMessagesIntoOneFolder()
         {
             this.ShowInbox();
-            this.list.Items[0].Selected = this.list.Items[2].Selected = true;
+            this.list.ListViewItemSorter = Comparer<ListViewItem>.Create((a, b) => ((clsMessageHeader)b.Tag).no - ((clsMessageHeader)a.Tag).no);
+            this.list.Items[0].Selected = this.list.Items[1].Selected = true;
             this.list.Items[1].Checked = true;
             ContextMenuStrip menu = (ContextMenuStrip)Driver.Get(this.form, "MailContextStrip");
-            foreach (string[] export in new[] { new[] { "Export Selected Items", "one three" }, new[] { "Export Checked Items", "two" }, new[] { "Export All Items", "one two three" } })
+            foreach (string[] export in new[] { new[] { "Export Selected Items", "three two" }, new[] { "Export Checked Items", "two" }, new[] { "Export All Items", "one two three" } })
             {
                 string path = Path.Combine(this.output, export[0] + ".pst");
                 var messages = Driver.Run(menu.Items.Cast<ToolStripItem>().First(i => i.Text == export[0]).PerformClick, Driver.Fill("exportButton", "pathTextBox", path));

@@ -1,5 +1,6 @@
 namespace OSTtoPSTConverter.Tests
 {
+    using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
@@ -75,14 +76,16 @@ namespace OSTtoPSTConverter.Tests
         }
 
         [Test]
-        public void SelectingAnAttachmentSavesItToTheTempFolderAndOpensIt()
+        public void DoubleClickingAnAttachmentSavesItToTheTempFolderAndOpensIt()
         {
             string saved = Path.Combine(Path.GetTempPath(), "note.txt");
             File.Delete(saved);
             this.tree.SelectedNode = this.Inbox;
             this.list.Items[1].Selected = true;
             ListView attachments = (ListView)Driver.Get(this.form, "AttachmentLst");
-            string opened = Driver.Opens(() => attachments.Items[0].Selected = true);
+            attachments.Items[0].Selected = true;
+            Action<EventArgs> doubleClick = (Action<EventArgs>)Delegate.CreateDelegate(typeof(Action<EventArgs>), attachments, "OnDoubleClick");
+            string opened = Driver.Opens(() => doubleClick(EventArgs.Empty));
             Assert.AreEqual("hello", File.ReadAllText(saved));
             Assert.That(opened, Does.Contain(saved).Or.Contain("Win32Exception"));
         }

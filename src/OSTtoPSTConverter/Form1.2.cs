@@ -51,15 +51,14 @@ namespace OSTtoPSTConverter
             }
 
             List<int> exportItemIndex = new List<int>();
-            // These are row positions in the view. The list is still passed on and the dialog
-            // still opens when nothing is selected.
-            ListView.SelectedIndexCollection indexs = this.mailViewListView.SelectedIndices;
+            // The list is still passed on and the dialog still opens when nothing is selected.
+            IList indexs = this.mailViewListView.SelectedObjects;
             int i;
-            foreach (object index in indexs)
+            foreach (clsMessageHeader index in indexs)
             {
-                // The collection yields boxed ints, so the text round trip gives back the same row
-                // position.
-                i = int.Parse(index.ToString());
+                // The header's own "no" value is used as the index, not its row position in the
+                // view, which sorting changes.
+                i = int.Parse(index.no.ToString());
                 exportItemIndex.Add(i);
             }
 
@@ -174,11 +173,10 @@ namespace OSTtoPSTConverter
             {
                 this.gETT3l8BeM = d.FileName;
                 string dest = d.SafeFileName;
-                // Lower-casing first lets the Replace below match ".OST" as well. "User.Mail.OST"
-                // becomes "user.mail".
+                // "User.Mail.OST" becomes "user.mail".
                 dest = dest.ToLower();
-                // Replace removes every ".ost" in the name, not just the extension.
-                dest = dest.Replace(".ost", "");
+                // Only the extension goes; an ".ost" elsewhere in the name stays.
+                dest = System.IO.Path.GetFileNameWithoutExtension(dest);
 
                 // This name is passed on as DestinationStoreName by the export dialogs.
                 this.J7rTzukn6I = dest;

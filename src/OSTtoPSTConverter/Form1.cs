@@ -477,7 +477,7 @@ namespace OSTtoPSTConverter
             this.AttachmentLst.TabIndex = 18;
             this.AttachmentLst.UseCompatibleStateImageBehavior = false;
             this.AttachmentLst.View = System.Windows.Forms.View.SmallIcon;
-            this.AttachmentLst.SelectedIndexChanged += new System.EventHandler(this.OnMailAttachmentDoubleClick);
+            this.AttachmentLst.DoubleClick += new System.EventHandler(this.OnMailAttachmentDoubleClick);
 
             //
             // DashStatusStrip

@@ -20,7 +20,7 @@ namespace OSTtoPSTConverter
             pd_buyurl = "https://www.vendor-site.example/buynow/";
         }
 
-        private void TadTc7lmIm_SelectedIndexChanged(object sender, EventArgs e)
+        private void OnMailSelectedIndexChanged(object sender, EventArgs e)
         {
             clsMessageHeader header = this.mailViewListView.SelectedObject as clsMessageHeader;
             if (header == null)

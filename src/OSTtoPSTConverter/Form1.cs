@@ -193,7 +193,7 @@ namespace OSTtoPSTConverter
             this.mailViewListView.UseSubItemCheckBoxes = true;
             this.mailViewListView.View = System.Windows.Forms.View.Details;
             this.mailViewListView.VirtualMode = true;
-            this.mailViewListView.SelectedIndexChanged += new System.EventHandler(this.TadTc7lmIm_SelectedIndexChanged);
+            this.mailViewListView.SelectedIndexChanged += new System.EventHandler(this.OnMailSelectedIndexChanged);
 
             //
             // CheckBoxColumn
